@@ -880,5 +880,433 @@ namespace TAS_App
 			}
 		}
 	}
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.tbl_DockSide")]
+	public class tbl_DockSide : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _DockSideId;
+		
+		private string _DockSideName;
+		
+		private System.Nullable<System.DateTime> _TimeDocking;
+		
+		private int _PortId;
+		
+		private int _IsReady;
+		
+		private int _ContainerAmount;
+		
+		private System.Nullable<int> _ContainerNeedToLoad;
+		
+		private EntityRef<tbl_Port> _tbl_Port;
+		
+		private EntityRef<tbl_ReadyStatus> _tbl_ReadyStatus;
+		
+		public tbl_DockSide()
+		{
+			this._tbl_Port = default(EntityRef<tbl_Port>);
+			this._tbl_ReadyStatus = default(EntityRef<tbl_ReadyStatus>);
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DockSideId", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int DockSideId
+		{
+			get
+			{
+				return this._DockSideId;
+			}
+			set
+			{
+				if ((this._DockSideId != value))
+				{
+					this.SendPropertyChanging();
+					this._DockSideId = value;
+					this.SendPropertyChanged("DockSideId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DockSideName", DbType="VarChar(50)")]
+		public string DockSideName
+		{
+			get
+			{
+				return this._DockSideName;
+			}
+			set
+			{
+				if ((this._DockSideName != value))
+				{
+					this.SendPropertyChanging();
+					this._DockSideName = value;
+					this.SendPropertyChanged("DockSideName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeDocking", DbType="DateTime")]
+		public System.Nullable<System.DateTime> TimeDocking
+		{
+			get
+			{
+				return this._TimeDocking;
+			}
+			set
+			{
+				if ((this._TimeDocking != value))
+				{
+					this.SendPropertyChanging();
+					this._TimeDocking = value;
+					this.SendPropertyChanged("TimeDocking");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PortId", DbType="Int NOT NULL")]
+		public int PortId
+		{
+			get
+			{
+				return this._PortId;
+			}
+			set
+			{
+				if ((this._PortId != value))
+				{
+					if (this._tbl_Port.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._PortId = value;
+					this.SendPropertyChanged("PortId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsReady", DbType="Int NOT NULL")]
+		public int IsReady
+		{
+			get
+			{
+				return this._IsReady;
+			}
+			set
+			{
+				if ((this._IsReady != value))
+				{
+					if (this._tbl_ReadyStatus.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._IsReady = value;
+					this.SendPropertyChanged("IsReady");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ContainerAmount", DbType="Int NOT NULL")]
+		public int ContainerAmount
+		{
+			get
+			{
+				return this._ContainerAmount;
+			}
+			set
+			{
+				if ((this._ContainerAmount != value))
+				{
+					this.SendPropertyChanging();
+					this._ContainerAmount = value;
+					this.SendPropertyChanged("ContainerAmount");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ContainerNeedToLoad", DbType="Int")]
+		public System.Nullable<int> ContainerNeedToLoad
+		{
+			get
+			{
+				return this._ContainerNeedToLoad;
+			}
+			set
+			{
+				if ((this._ContainerNeedToLoad != value))
+				{
+					this.SendPropertyChanging();
+					this._ContainerNeedToLoad = value;
+					this.SendPropertyChanged("ContainerNeedToLoad");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="tbl_Port_tbl_DockSide", Storage="_tbl_Port", ThisKey="PortId", OtherKey="PortId", IsForeignKey=true, DeleteOnNull=true, DeleteRule="CASCADE")]
+		public tbl_Port tbl_Port
+		{
+			get
+			{
+				return this._tbl_Port.Entity;
+			}
+			set
+			{
+				tbl_Port previousValue = this._tbl_Port.Entity;
+				if (((previousValue != value) 
+							|| (this._tbl_Port.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._tbl_Port.Entity = null;
+						previousValue.tbl_DockSides.Remove(this);
+					}
+					this._tbl_Port.Entity = value;
+					if ((value != null))
+					{
+						value.tbl_DockSides.Add(this);
+						this._PortId = value.PortId;
+					}
+					else
+					{
+						this._PortId = default(int);
+					}
+					this.SendPropertyChanged("tbl_Port");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="tbl_ReadyStatus_tbl_DockSide", Storage="_tbl_ReadyStatus", ThisKey="IsReady", OtherKey="StatusReadyId", IsForeignKey=true, DeleteOnNull=true, DeleteRule="CASCADE")]
+		public tbl_ReadyStatus tbl_ReadyStatus
+		{
+			get
+			{
+				return this._tbl_ReadyStatus.Entity;
+			}
+			set
+			{
+				tbl_ReadyStatus previousValue = this._tbl_ReadyStatus.Entity;
+				if (((previousValue != value) 
+							|| (this._tbl_ReadyStatus.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._tbl_ReadyStatus.Entity = null;
+						previousValue.tbl_DockSides.Remove(this);
+					}
+					this._tbl_ReadyStatus.Entity = value;
+					if ((value != null))
+					{
+						value.tbl_DockSides.Add(this);
+						this._IsReady = value.StatusReadyId;
+					}
+					else
+					{
+						this._IsReady = default(int);
+					}
+					this.SendPropertyChanged("tbl_ReadyStatus");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+	
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.tbl_ReadyStatus")]
+	public class tbl_ReadyStatus : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _StatusReadyId;
+		
+		private string _StatusName;
+		
+		private string _Description;
+		
+		private EntitySet<tbl_Crane> _tbl_Cranes;
+		
+		private EntitySet<tbl_Ship> _tbl_Ships;
+		
+		private EntitySet<tbl_DockSide> _tbl_DockSides;
+		
+		public tbl_ReadyStatus()
+		{
+			this._tbl_Cranes = new EntitySet<tbl_Crane>(new Action<tbl_Crane>(this.attach_tbl_Cranes), new Action<tbl_Crane>(this.detach_tbl_Cranes));
+			this._tbl_Ships = new EntitySet<tbl_Ship>(new Action<tbl_Ship>(this.attach_tbl_Ships), new Action<tbl_Ship>(this.detach_tbl_Ships));
+			this._tbl_DockSides = new EntitySet<tbl_DockSide>(new Action<tbl_DockSide>(this.attach_tbl_DockSides), new Action<tbl_DockSide>(this.detach_tbl_DockSides));
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StatusReadyId", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int StatusReadyId
+		{
+			get
+			{
+				return this._StatusReadyId;
+			}
+			set
+			{
+				if ((this._StatusReadyId != value))
+				{
+					this.SendPropertyChanging();
+					this._StatusReadyId = value;
+					this.SendPropertyChanged("StatusReadyId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StatusName", DbType="VarChar(50)")]
+		public string StatusName
+		{
+			get
+			{
+				return this._StatusName;
+			}
+			set
+			{
+				if ((this._StatusName != value))
+				{
+					this.SendPropertyChanging();
+					this._StatusName = value;
+					this.SendPropertyChanged("StatusName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Description", DbType="VarChar(500)")]
+		public string Description
+		{
+			get
+			{
+				return this._Description;
+			}
+			set
+			{
+				if ((this._Description != value))
+				{
+					this.SendPropertyChanging();
+					this._Description = value;
+					this.SendPropertyChanged("Description");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="tbl_ReadyStatus_tbl_Crane", Storage="_tbl_Cranes", ThisKey="StatusReadyId", OtherKey="IsReady")]
+		public EntitySet<tbl_Crane> tbl_Cranes
+		{
+			get
+			{
+				return this._tbl_Cranes;
+			}
+			set
+			{
+				this._tbl_Cranes.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="tbl_ReadyStatus_tbl_Ship", Storage="_tbl_Ships", ThisKey="StatusReadyId", OtherKey="IsReady")]
+		public EntitySet<tbl_Ship> tbl_Ships
+		{
+			get
+			{
+				return this._tbl_Ships;
+			}
+			set
+			{
+				this._tbl_Ships.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="tbl_ReadyStatus_tbl_DockSide", Storage="_tbl_DockSides", ThisKey="StatusReadyId", OtherKey="IsReady")]
+		public EntitySet<tbl_DockSide> tbl_DockSides
+		{
+			get
+			{
+				return this._tbl_DockSides;
+			}
+			set
+			{
+				this._tbl_DockSides.Assign(value);
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_tbl_Cranes(tbl_Crane entity)
+		{
+			this.SendPropertyChanging();
+			entity.tbl_ReadyStatus = this;
+		}
+		
+		private void detach_tbl_Cranes(tbl_Crane entity)
+		{
+			this.SendPropertyChanging();
+			entity.tbl_ReadyStatus = null;
+		}
+		
+		private void attach_tbl_Ships(tbl_Ship entity)
+		{
+			this.SendPropertyChanging();
+			entity.tbl_ReadyStatus = this;
+		}
+		
+		private void detach_tbl_Ships(tbl_Ship entity)
+		{
+			this.SendPropertyChanging();
+			entity.tbl_ReadyStatus = null;
+		}
+		
+		private void attach_tbl_DockSides(tbl_DockSide entity)
+		{
+			this.SendPropertyChanging();
+			entity.tbl_ReadyStatus = this;
+		}
+		
+		private void detach_tbl_DockSides(tbl_DockSide entity)
+		{
+			this.SendPropertyChanging();
+			entity.tbl_ReadyStatus = null;
+		}
+	}
 }
 #pragma warning restore 1591
