@@ -25,13 +25,14 @@ public sealed class StandIn : IDisposable
         while (!File.Exists(Path.Combine(root, "src", "ToteAll.sql")))
             root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
         var project = Path.Combine(root, "stubs", "SqlServer");
-        Run("build \"" + project + "\" -o \"" + Path.Combine(project, "bin", "run") + "\"").WaitForExit();
+        var output = Path.Combine(project, "bin", "run");
+        Run("build \"" + project + "\" -o \"" + output + "\"").WaitForExit();
         int port;
         using (var db = new DataClassesDataContext())
         {
             port = int.Parse(new SqlConnectionStringBuilder(db.Connection.ConnectionString).DataSource.Split(',')[1]);
         }
-        server = Run("\"" + Path.Combine(project, "bin", "run", "SqlServer.dll") + "\" " + port + " \"" + database + "\" \"" + Path.Combine(root, "src", "ToteAll.sql") + "\"");
+        server = Run("\"" + Path.Combine(output, "SqlServer.dll") + "\" " + port + " \"" + database + "\" \"" + Path.Combine(root, "src", "ToteAll.sql") + "\"");
         for (int tries = 0; ; tries++)
         {
             try
